@@ -35,6 +35,25 @@ namespace ffEditor
 
             
         }
+
+        /// <summary>
+        /// 读出 recent.set 中记录的文件
+        /// </summary>
+        public void Load()
+        {
+            if (!File.Exists(recentFile))
+                return;
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            doc.Load(recentFile);
+            foreach (XmlNode node in doc.DocumentElement.ChildNodes)
+            {
+                RecentFileItem item = new RecentFileItem();
+                item.FileName = node.InnerText;
+                item.FileType = (SourceFileType)Convert.ToInt32(node.Attributes["Type"].Value);
+                base.Add(item);
+            }
+        }
     }
 
     public class RecentFileItem

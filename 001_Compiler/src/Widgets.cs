@@ -45,7 +45,7 @@ namespace ffEditor
                 {
                     File.Copy(path, MainDir + @"\bin\source.exe", true);
                     ProcessStartInfo psi = new ProcessStartInfo();
-                    psi.WorkingDirectory = MainDir + @"\bin\";
+                    psi.WorkingDirectory = Path.GetFullPath(MainDir + @"\bin\");
                     psi.FileName = "cmd.exe";
                     psi.Arguments = "/c lru.bat";
                     Process.Start(psi);

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using ffEditor;
 using ICSharpCode.TextEditor.Document;
-using ICSharpCode.TextEditor.Gui.CompletionWindow;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,6 +14,7 @@ namespace FsEditor
     {
         private static mainForm _instance = new mainForm();     //静态字段，不会出现多个实例，确保该窗体类是唯一的。
         private FullInfo fullInfo = new FullInfo();
+        private RecentFile recentFiles = new RecentFile();
         private mainForm()
         {
              InitializeComponent();
@@ -78,6 +78,10 @@ namespace FsEditor
             messageForm.Instance.messageList.Columns[2].Width = Properties.Settings.Default.message_list_content_width;
             messageForm.Instance.messageTool_Error.Checked = Convert.ToBoolean(Properties.Settings.Default.messageTool_errorCheckState);
             messageForm.Instance.messageTool_Warnning.Checked = Convert.ToBoolean(Properties.Settings.Default.messageTool_warnningCheckState);
+
+            recentFiles.Load();
+            foreach (RecentFileItem item in recentFiles)
+                AddRecentFileMenu(item);
 
             toolbar_Find.Click += new EventHandler(findForm.Instance.btfindNext_Click);
             menuEdit_FindNext.Click += new EventHandler(findForm.Instance.btfindNext_Click);
@@ -245,6 +249,15 @@ namespace FsEditor
 
             srcDocument.sourceEditor.LoadFile(filename);
             srcDocument.IsModify = false;
+            //记录到最近的文件
+            if (!recentFiles.Exists(delegate(RecentFileItem i) { return i.FileName == filename; }))
+            {
+                RecentFileItem item = new RecentFileItem();
+                item.FileName = filename;
+                item.FileType = type;
+                recentFiles.Add(item);
+                AddRecentFileMenu(item);
+            }
             //启用剪贴板拷贝菜单
             menuEdit_Paste.Enabled = Clipboard.ContainsText();
             EnableMenu(true);
@@ -259,6 +272,30 @@ namespace FsEditor
         }
 
         /// <summary>
+        /// 在“最近的文件”菜单中加入一个文件
+        /// </summary>
+        /// <param name="item"></param>
+        private void AddRecentFileMenu(RecentFileItem item)
+        {
+            ToolStripMenuItem menu = new ToolStripMenuItem(item.FileName);
+            menu.Tag = item;
+            menu.Click += new EventHandler(menuFile_RecentlyFile_Item_Click);
+            menuFile_RecentlyFile.DropDownItems.Add(menu);
+        }
+
+        /// <summary>
+        /// 打开最近的文件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void menuFile_RecentlyFile_Item_Click(object sender, EventArgs e)
+        {
+            RecentFileItem item = (RecentFileItem)((ToolStripMenuItem)sender).Tag;
+            if (!IsDocumentOpened(item.FileName.ToLower()))
+                CreateSourceFile(item.FileName, item.FileType);
+        }
+
+        /// <summary>
         /// 检查一个文件是否已经打开了
         /// </summary>
         /// <param name="filename"></param>
@@ -268,7 +305,7 @@ namespace FsEditor
             foreach (IDockContent content in mainDock.Documents)
             {
                 SourceFileDocument doc = (SourceFileDocument)content;
-                String name = (doc).File.OutputDir + "\\" + (doc).File.FileName;
+                String name = Path.GetFullPath((doc).File.OutputDir + "\\" + (doc).File.FileName);
                 if (name.ToLower() == filename)
                 {
                     doc.Activate();

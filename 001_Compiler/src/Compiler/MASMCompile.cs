@@ -44,7 +44,7 @@ namespace ffEditor.Compiler
             //=======================================================================
             ProcessStartInfo psi = new ProcessStartInfo();
             psi.FileName = "cmd.exe";
-            psi.WorkingDirectory = masndir;
+            psi.WorkingDirectory = Path.GetFullPath(masndir);
             psi.Arguments = string.Format("/c masm.exe {0},{1},nul.lst,nul.crf;", sourceFile, objectFile);
             psi.RedirectStandardOutput = true;
             psi.CreateNoWindow = true;
@@ -145,7 +145,7 @@ namespace ffEditor.Compiler
             Process p2 = new Process();
 
             psi2.FileName = "cmd.exe";
-            psi2.WorkingDirectory = masndir;
+            psi2.WorkingDirectory = Path.GetFullPath(masndir);
             psi2.Arguments = string.Format("/c link.exe {0},{1},nul.map,,", objectFile, outputFile);
             psi2.RedirectStandardOutput = true;
             psi2.CreateNoWindow = true;

@@ -60,7 +60,7 @@ namespace ffEditor.Compiler
             //=======================================================================
             ProcessStartInfo psi = new ProcessStartInfo();
             psi.FileName = "cmd.exe";
-            psi.WorkingDirectory = tc2Dir;
+            psi.WorkingDirectory = Path.GetFullPath(tc2Dir);
             psi.Arguments = "/c tcc.exe -I" + Widgets.GetShortPathName(file.OutputDir) + " " + sourceFile;
             psi.RedirectStandardOutput = true;
             psi.CreateNoWindow = true;

@@ -223,7 +223,8 @@ namespace FsEditor
         public void PrintFile()
         {
             mainForm.Instance.printCD.Document = this.sourceEditor.PrintDocument;
-            mainForm.Instance.printCD.ShowDialog();
+            if (mainForm.Instance.printCD.ShowDialog() == DialogResult.OK)
+                this.sourceEditor.PrintDocument.Print();
         }
 
         /// <summary>
@@ -308,7 +309,7 @@ namespace FsEditor
                 {
                     System.IO.File.Copy(dest, Application.StartupPath + "\\bin\\source.exe", true);
                     ProcessStartInfo star = new ProcessStartInfo();
-                    star.WorkingDirectory = Application.StartupPath + "\\bin\\";
+                    star.WorkingDirectory = Path.GetFullPath(Application.StartupPath + "\\bin\\");
                     star.FileName = "cmd.exe";
                     star.Arguments = "/c lru.bat";
                     Process.Start(star);
@@ -326,7 +327,7 @@ namespace FsEditor
             {
                 System.IO.File.Copy(dest, Application.StartupPath + "\\bin\\source.exe", true);
                 ProcessStartInfo star = new ProcessStartInfo();
-                star.WorkingDirectory = Application.StartupPath + "\\bin\\";
+                star.WorkingDirectory = Path.GetFullPath(Application.StartupPath + "\\bin\\");
                 star.FileName = "cmd.exe";
                 star.Arguments = "/c debug.exe source.exe";
                 Process.Start(star);
@@ -428,7 +429,7 @@ namespace FsEditor
             Clipboard.SetText(replaceText);
             mainForm.Instance.menuEdit_Paste_Click(new object(), new EventArgs());
             findForm.Instance.btfindNext_Click(new object(), new EventArgs());
-            Clipboard.SetText(save);
+            if (save != string.Empty) Clipboard.SetText(save); else Clipboard.Clear();
         }
 
         /// <summary>
