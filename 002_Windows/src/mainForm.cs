@@ -62,10 +62,10 @@ namespace FsEditor
             }
 
 
+            Properties.Settings.Default.Reload();   //丢弃窗体初始化时 mainForm_Resize 写入的尺寸
             if (Properties.Settings.Default.mainForm_isMaxSize == 0)
             {
-                this.Width = Properties.Settings.Default.mainForm_width;
-                this.Height = Properties.Settings.Default.mainForm_height;
+                this.Size = new System.Drawing.Size(Properties.Settings.Default.mainForm_width, Properties.Settings.Default.mainForm_height);
             }
             else
             {

@@ -179,6 +179,7 @@ namespace ICSharpCode.TextEditor
             HideSelection = false;
             MaxLength = int.MaxValue;
             AllowDrop = true;
+            ContextMenu = null;
             Dock = DockStyle.Fill;
             _document = new DefaultDocument(this);
             _caret = new Caret(this);
