@@ -1,7 +1,6 @@
-// Stand-in for ICSharpCode.TextEditor (SharpDevelop 2.x editor), written for FsEditor:
-// only the members FsEditor calls, built on a multi-line Windows Forms TextBox.
-// Positions are Point(X = column, Y = line), both 0-based. Internally every line end is "\n"
-// (TextContent, offsets, the box); LoadFile remembers the file's line end and SaveFile writes it back.
+// Stand-in for ICSharpCode.TextEditor (SharpDevelop 2.x editor), written for FsEditor: only the
+// members FsEditor calls, on a multi-line Windows Forms TextBox. Positions: Point(X = column, Y = line), 0-based.
+// Every line end inside is "\n" (box, TextContent, offsets); SaveFile writes the line end LoadFile found.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -13,19 +12,18 @@ using ICSharpCode.TextEditor.Document;
 
 namespace ICSharpCode.TextEditor
 {
-    /// <summary>编辑器控件：包含一个文本区（TextAreaControl）和它的文档</summary>
+    /// <summary>编辑器控件：一个文本区及其文档</summary>
     public class TextEditorControl : UserControl
     {
-        private readonly TextAreaControl _activeTextAreaControl;
+        private readonly TextAreaControl _activeTextAreaControl = new TextAreaControl();
         private readonly TextEditorProperties _textEditorProperties;
         private Encoding _encoding = new UTF8Encoding(false);
         private string _lineEnd = "\r\n";
         private bool _showEOLMarkers, _showInvalidLines, _showSpaces, _showTabs, _showVRuler;
 
-        /// <summary>创建编辑器</summary>
+        /// <summary>创建编辑器；文本框的拖放事件转给本控件</summary>
         public TextEditorControl()
         {
-            _activeTextAreaControl = new TextAreaControl();
             _textEditorProperties = new TextEditorProperties(this);
             Controls.Add(_activeTextAreaControl);
             Font = new Font(FontFamily.GenericMonospace, 10);
@@ -35,55 +33,55 @@ namespace ICSharpCode.TextEditor
             box.DragDrop += (s, e) => OnDragDrop(e);
         }
 
+        private DefaultDocument Doc { get { return _activeTextAreaControl.TextArea.Doc; } }
+
         /// <summary>编辑器属性</summary>
         public TextEditorProperties TextEditorProperties { get { return _textEditorProperties; } }
-        /// <summary>读写文件所用的编码</summary>
+        /// <summary>读写文件的编码</summary>
         public Encoding Encoding { get { return _encoding; } set { _encoding = value; } }
-        /// <summary>当前文本区</summary>
+        /// <summary>文本区</summary>
         public TextAreaControl ActiveTextAreaControl { get { return _activeTextAreaControl; } }
         /// <summary>文档</summary>
-        public IDocument Document { get { return _activeTextAreaControl.Document; } }
+        public IDocument Document { get { return Doc; } }
         /// <summary>能否撤销</summary>
-        public bool EnableUndo { get { return _activeTextAreaControl.TextArea.DocumentImpl.CanUndo; } }
+        public bool EnableUndo { get { return Doc.CanUndo; } }
         /// <summary>能否重做</summary>
-        public bool EnableRedo { get { return _activeTextAreaControl.TextArea.DocumentImpl.CanRedo; } }
-        /// <summary>显示行尾标记（仅保存）</summary>
+        public bool EnableRedo { get { return Doc.CanRedo; } }
+        /// <summary>（仅保存）</summary>
         public bool ShowEOLMarkers { get { return _showEOLMarkers; } set { _showEOLMarkers = value; } }
-        /// <summary>显示无效行（仅保存）</summary>
+        /// <summary>（仅保存）</summary>
         public bool ShowInvalidLines { get { return _showInvalidLines; } set { _showInvalidLines = value; } }
-        /// <summary>显示空格（仅保存）</summary>
+        /// <summary>（仅保存）</summary>
         public bool ShowSpaces { get { return _showSpaces; } set { _showSpaces = value; } }
-        /// <summary>显示制表符（仅保存）</summary>
+        /// <summary>（仅保存）</summary>
         public bool ShowTabs { get { return _showTabs; } set { _showTabs = value; } }
-        /// <summary>显示竖线标尺（仅保存）</summary>
+        /// <summary>（仅保存）</summary>
         public bool ShowVRuler { get { return _showVRuler; } set { _showVRuler = value; } }
 
-        /// <summary>撤销上一步编辑</summary>
-        public void Undo() { _activeTextAreaControl.TextArea.DocumentImpl.Undo(); }
+        /// <summary>撤销一步</summary>
+        public void Undo() { Doc.Undo(); }
 
-        /// <summary>重做上一步撤销</summary>
-        public void Redo() { _activeTextAreaControl.TextArea.DocumentImpl.Redo(); }
+        /// <summary>重做一步</summary>
+        public void Redo() { Doc.Redo(); }
 
-        /// <summary>按 Encoding 读入文件，记下文件的行尾，清空撤销记录</summary>
+        /// <summary>按 Encoding 读入文件，记下其行尾，清空撤销记录</summary>
         public void LoadFile(string fileName)
         {
-            string text = _encoding.GetString(File.ReadAllBytes(fileName));
-            if (text.Length > 0 && text[0] == '\uFEFF') text = text.Substring(1);
+            string text = _encoding.GetString(File.ReadAllBytes(fileName)).TrimStart('\uFEFF');
             int i = text.IndexOfAny(new[] { '\r', '\n' });
-            _lineEnd = i < 0 ? "\r\n" : text[i] == '\n' ? "\n" : i + 1 < text.Length && text[i + 1] == '\n' ? "\r\n" : "\r";
-            DefaultDocument doc = _activeTextAreaControl.TextArea.DocumentImpl;
-            doc.TextContent = text;
-            doc.ClearUndo();
+            _lineEnd = i < 0 || text[i] == '\r' && i + 1 < text.Length && text[i + 1] == '\n' ? "\r\n" : text[i].ToString();
+            Doc.TextContent = text;
+            Doc.ClearUndo();
             _activeTextAreaControl.JumpTo(0, 0);
         }
 
-        /// <summary>按 Encoding 和文件原有的行尾（新文件用 "\r\n"）写出文件，不写 BOM</summary>
+        /// <summary>按 Encoding 与文件原有行尾（新文件 "\r\n"）写出，不写 BOM</summary>
         public void SaveFile(string fileName)
         {
-            File.WriteAllBytes(fileName, _encoding.GetBytes(Document.TextContent.Replace("\n", _lineEnd)));
+            File.WriteAllBytes(fileName, _encoding.GetBytes(Doc.TextContent.Replace("\n", _lineEnd)));
         }
 
-        /// <summary>打印文档：按编辑器字体逐行打印，长行折行，自动分页</summary>
+        /// <summary>按编辑器字体逐行打印（长行折行），自动分页</summary>
         public PrintDocument PrintDocument
         {
             get
@@ -91,23 +89,21 @@ namespace ICSharpCode.TextEditor
                 PrintDocument pd = new PrintDocument();
                 string[] lines = null;
                 int next = 0;
-                pd.BeginPrint += (s, e) => { lines = Document.TextContent.Split('\n'); next = 0; };
+                pd.BeginPrint += (s, e) => { lines = Doc.TextContent.Split('\n'); next = 0; };
                 pd.PrintPage += (s, e) =>
                 {
                     RectangleF m = e.MarginBounds;
                     float y = m.Top;
-                    using (StringFormat sf = new StringFormat())
+                    for (; next < lines.Length; next++)
                     {
-                        sf.SetTabStops(0, new[] { e.Graphics.MeasureString("    ", Font).Width });
-                        while (next < lines.Length)
-                        {
-                            string line = lines[next].Length == 0 ? " " : lines[next];
-                            float h = e.Graphics.MeasureString(line, Font, (int)m.Width, sf).Height;
-                            if (y + h > m.Bottom && y > m.Top) break;
-                            e.Graphics.DrawString(line, Font, Brushes.Black, new RectangleF(m.Left, y, m.Width, h), sf);
-                            y += h;
-                            next++;
-                        }
+                        StringBuilder sb = new StringBuilder();
+                        foreach (char c in lines[next])
+                            if (c == '\t') sb.Append(' ', 4 - sb.Length % 4); else sb.Append(c);
+                        string line = sb.Length == 0 ? " " : sb.ToString();
+                        float h = e.Graphics.MeasureString(line, Font, (int)m.Width).Height;
+                        if (y + h > m.Bottom && y > m.Top) break;
+                        e.Graphics.DrawString(line, Font, Brushes.Black, new RectangleF(m.Left, y, m.Width, h));
+                        y += h;
                     }
                     e.HasMorePages = next < lines.Length;
                 };
@@ -115,14 +111,15 @@ namespace ICSharpCode.TextEditor
             }
         }
 
-        /// <summary>字体改变时同步到文本框</summary>
+        /// <summary>字体交给文本框（Mono 改字体后会缩小文本框，故重新布局）</summary>
         protected override void OnFontChanged(EventArgs e)
         {
             base.OnFontChanged(e);
             _activeTextAreaControl.TextArea.Font = Font;
+            _activeTextAreaControl.PerformLayout();
         }
 
-        /// <summary>右键菜单交给文本框显示</summary>
+        /// <summary>右键菜单交给文本框</summary>
         protected override void OnContextMenuStripChanged(EventArgs e)
         {
             base.OnContextMenuStripChanged(e);
@@ -130,127 +127,136 @@ namespace ICSharpCode.TextEditor
         }
     }
 
-    /// <summary>文本区容器：文本框、光标、选择</summary>
+    /// <summary>文本区：文本框、光标、选择</summary>
     public class TextAreaControl : Panel
     {
-        private readonly TextArea _textArea;
+        private readonly TextArea _textArea = new TextArea();
+        private readonly SelectionManager _selectionManager;
 
         /// <summary>创建文本区</summary>
         public TextAreaControl()
         {
             Dock = DockStyle.Fill;
-            _textArea = new TextArea();
             Controls.Add(_textArea);
+            _selectionManager = new SelectionManager(_textArea);
         }
 
         /// <summary>文本框</summary>
         public TextArea TextArea { get { return _textArea; } }
         /// <summary>文档</summary>
-        public IDocument Document { get { return _textArea.DocumentImpl; } }
+        public IDocument Document { get { return _textArea.Doc; } }
         /// <summary>光标</summary>
         public Caret Caret { get { return _textArea.Caret; } }
-        /// <summary>选择管理</summary>
-        public SelectionManager SelectionManager { get { return _textArea.SelectionManager; } }
+        /// <summary>选择</summary>
+        public SelectionManager SelectionManager { get { return _selectionManager; } }
 
-        /// <summary>光标移到 (line, column)，取消选择并滚动到可见</summary>
+        /// <summary>光标移到 (line, column)，取消选择，滚动到可见</summary>
         public void JumpTo(int line, int column)
         {
-            _textArea.Select(_textArea.DocumentImpl.PositionToOffset(new Point(column, line)), 0);
-            _textArea.ScrollToCaret();
+            _textArea.SetSel(_textArea.Doc.PositionToOffset(new Point(column, line)), 0);
         }
     }
 
-    /// <summary>文本框本身（多行、滚动条、不折行）</summary>
+    /// <summary>文本框（多行、双滚动条、不折行）</summary>
     public class TextArea : TextBox
     {
-        private readonly DefaultDocument _document;
+        private readonly DefaultDocument _doc;
         private readonly Caret _caret;
-        private readonly SelectionManager _selectionManager;
         private readonly TextAreaClipboardHandler _clipboardHandler;
 
-        /// <summary>创建文本框</summary>
+        /// <summary>创建文本框；去掉 Mono 自带的右键菜单（它的撤销不走本撤销栈）</summary>
         public TextArea()
         {
-            Multiline = true;
-            WordWrap = false;
+            Multiline = AcceptsTab = AcceptsReturn = AllowDrop = true;
+            WordWrap = HideSelection = false;
             ScrollBars = ScrollBars.Both;
-            AcceptsTab = true;
-            AcceptsReturn = true;
-            HideSelection = false;
             MaxLength = int.MaxValue;
-            AllowDrop = true;
             ContextMenu = null;
             Dock = DockStyle.Fill;
-            _document = new DefaultDocument(this);
+            _doc = new DefaultDocument(this);
             _caret = new Caret(this);
-            _selectionManager = new SelectionManager(this);
             _clipboardHandler = new TextAreaClipboardHandler(this);
         }
 
-        internal DefaultDocument DocumentImpl { get { return _document; } }
+        internal DefaultDocument Doc { get { return _doc; } }
+        /// <summary>选择长度（Mono 的 SelectionLength 跨行时不准）</summary>
+        internal int SelLength { get { return SelectedText.Length; } }
         /// <summary>光标</summary>
         public Caret Caret { get { return _caret; } }
         /// <summary>剪贴板操作</summary>
         public TextAreaClipboardHandler ClipboardHandler { get { return _clipboardHandler; } }
-        internal SelectionManager SelectionManager { get { return _selectionManager; } }
-
-        /// <summary>全部文本；设置时替换全部文本（行尾统一为 "\n"）</summary>
+        /// <summary>全部文本；设置即替换全部文本</summary>
         public override string Text { get { return base.Text; } set { base.Text = DefaultDocument.Normalize(value); } }
 
-        /// <summary>Ctrl+Z / Ctrl+Y 走本控件的撤销栈</summary>
+        /// <summary>选中一段并滚动到可见（Mono 的 Select(start, length) 跨行时会选错，故分步设置）</summary>
+        internal void SetSel(int start, int length)
+        {
+            SelectionLength = 0;
+            SelectionStart = start;
+            SelectionLength = length;
+            ScrollToCaret();
+        }
+
+        /// <summary>Ctrl+Z/Y/X/C/V/A 走本撤销栈与剪贴板操作（Mono 文本框的 Ctrl+V 无效）</summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == (Keys.Control | Keys.Z)) { _document.Undo(); return true; }
-            if (keyData == (Keys.Control | Keys.Y)) { _document.Redo(); return true; }
+            switch (keyData)
+            {
+                case Keys.Control | Keys.Z: _doc.Undo(); return true;
+                case Keys.Control | Keys.Y: _doc.Redo(); return true;
+                case Keys.Control | Keys.X: _clipboardHandler.Cut(this, EventArgs.Empty); return true;
+                case Keys.Control | Keys.C: _clipboardHandler.Copy(this, EventArgs.Empty); return true;
+                case Keys.Control | Keys.V: _clipboardHandler.Paste(this, EventArgs.Empty); return true;
+                case Keys.Control | Keys.A: SelectAll(); return true;
+            }
             return base.ProcessCmdKey(ref msg, keyData);
         }
     }
 
-    /// <summary>光标：即文本框的 SelectionStart</summary>
+    /// <summary>光标，即文本框的 SelectionStart</summary>
     public class Caret
     {
         private readonly TextArea _textArea;
 
         internal Caret(TextArea textArea) { _textArea = textArea; }
 
-        /// <summary>光标在文本中的偏移</summary>
+        /// <summary>偏移</summary>
         public int Offset { get { return _textArea.SelectionStart; } }
-        /// <summary>光标位置（X = 列，Y = 行）</summary>
-        public Point Position { get { return _textArea.DocumentImpl.OffsetToPosition(Offset); } }
-        /// <summary>行号（从 0 起）</summary>
+        /// <summary>位置（X = 列，Y = 行）</summary>
+        public Point Position { get { return _textArea.Doc.OffsetToPosition(Offset); } }
+        /// <summary>行</summary>
         public int Line { get { return Position.Y; } }
-        /// <summary>列号（从 0 起）</summary>
+        /// <summary>列</summary>
         public int Column { get { return Position.X; } }
     }
 
-    /// <summary>选择管理：文本框中只有一段选择</summary>
+    /// <summary>选择（文本框只有一段）</summary>
     public class SelectionManager
     {
         private readonly TextArea _textArea;
 
         internal SelectionManager(TextArea textArea) { _textArea = textArea; }
 
-        /// <summary>选中的文本，未选时为 ""</summary>
-        public string SelectedText { get { return _textArea.SelectionLength > 0 ? _textArea.SelectedText : string.Empty; } }
+        /// <summary>选中的文本，未选为 ""</summary>
+        public string SelectedText { get { return _textArea.SelectedText ?? ""; } }
 
-        /// <summary>选择列表（未选时为空）</summary>
+        /// <summary>各段选择（未选时为空）</summary>
         public List<ISelection> SelectionCollection
         {
             get
             {
                 List<ISelection> list = new List<ISelection>();
-                if (_textArea.SelectionLength > 0)
-                    list.Add(new DefaultSelection(_textArea.SelectionStart, _textArea.SelectionLength, SelectedText));
+                string text = SelectedText;
+                if (text.Length > 0) list.Add(new DefaultSelection(_textArea.SelectionStart, text));
                 return list;
             }
         }
 
-        /// <summary>选中 start 与 end 两个位置之间的文本</summary>
+        /// <summary>选中两个位置之间的文本</summary>
         public void SetSelection(Point start, Point end)
         {
-            int a = _textArea.DocumentImpl.PositionToOffset(start), b = _textArea.DocumentImpl.PositionToOffset(end);
-            _textArea.Select(Math.Min(a, b), Math.Abs(b - a));
-            _textArea.ScrollToCaret();
+            int a = _textArea.Doc.PositionToOffset(start), b = _textArea.Doc.PositionToOffset(end);
+            _textArea.SetSel(Math.Min(a, b), Math.Abs(b - a));
         }
     }
 
@@ -261,15 +267,15 @@ namespace ICSharpCode.TextEditor
 
         internal TextAreaClipboardHandler(TextArea textArea) { _textArea = textArea; }
 
-        /// <summary>有选择时可剪切</summary>
-        public bool EnableCut { get { return _textArea.SelectionLength > 0; } }
-        /// <summary>有选择时可复制</summary>
-        public bool EnableCopy { get { return _textArea.SelectionLength > 0; } }
-        /// <summary>剪贴板有文本时可粘贴</summary>
+        /// <summary>有选择</summary>
+        public bool EnableCut { get { return _textArea.SelLength > 0; } }
+        /// <summary>有选择</summary>
+        public bool EnableCopy { get { return EnableCut; } }
+        /// <summary>有选择</summary>
+        public bool EnableDelete { get { return EnableCut; } }
+        /// <summary>剪贴板有文本</summary>
         public bool EnablePaste { get { try { return Clipboard.ContainsText(); } catch { return false; } } }
-        /// <summary>有选择时可删除</summary>
-        public bool EnableDelete { get { return _textArea.SelectionLength > 0; } }
-        /// <summary>总可全选</summary>
+        /// <summary>总为 true</summary>
         public bool EnableSelectAll { get { return true; } }
 
         /// <summary>剪切</summary>
@@ -278,19 +284,18 @@ namespace ICSharpCode.TextEditor
         /// <summary>复制</summary>
         public void Copy(object sender, EventArgs e) { if (EnableCopy) Clipboard.SetText(_textArea.SelectedText); }
 
-        /// <summary>粘贴（替换选择）</summary>
+        /// <summary>粘贴，替换选择</summary>
         public void Paste(object sender, EventArgs e)
         {
             string text = EnablePaste ? Clipboard.GetText() : "";
-            if (text.Length > 0) _textArea.DocumentImpl.Replace(_textArea.SelectionStart, _textArea.SelectionLength, text);
+            if (text.Length > 0) _textArea.Doc.Replace(_textArea.SelectionStart, _textArea.SelLength, text);
         }
 
-        /// <summary>删除选择；未选时删除光标处的字符</summary>
+        /// <summary>删除选择；未选时删光标处的字符</summary>
         public void Delete(object sender, EventArgs e)
         {
-            int len = _textArea.SelectionLength;
-            if (len == 0 && _textArea.SelectionStart < _textArea.TextLength) len = 1;
-            if (len > 0) _textArea.DocumentImpl.Replace(_textArea.SelectionStart, len, "");
+            int len = _textArea.SelLength, at = _textArea.SelectionStart;
+            if (len > 0 || at < _textArea.Doc.TextContent.Length) _textArea.Doc.Replace(at, Math.Max(len, 1), "");
         }
 
         /// <summary>全选</summary>
@@ -309,7 +314,7 @@ namespace ICSharpCode.TextEditor.Document
     /// <summary>文档改变事件参数</summary>
     public class DocumentEventArgs : EventArgs { }
 
-    /// <summary>编辑器属性；Font 即编辑器字体，其余仅保存</summary>
+    /// <summary>编辑器属性：Font 即编辑器字体，其余仅保存</summary>
     public class TextEditorProperties
     {
         private readonly Control _owner;
@@ -318,42 +323,42 @@ namespace ICSharpCode.TextEditor.Document
 
         internal TextEditorProperties(Control owner) { _owner = owner; }
 
-        /// <summary>显示无效行</summary>
+        /// <summary>（仅保存）</summary>
         public bool ShowInvalidLines { get { return _showInvalidLines; } set { _showInvalidLines = value; } }
-        /// <summary>显示行尾标记</summary>
+        /// <summary>（仅保存）</summary>
         public bool ShowEOLMarker { get { return _showEOLMarker; } set { _showEOLMarker = value; } }
-        /// <summary>显示空格</summary>
+        /// <summary>（仅保存）</summary>
         public bool ShowSpaces { get { return _showSpaces; } set { _showSpaces = value; } }
-        /// <summary>显示制表符</summary>
+        /// <summary>（仅保存）</summary>
         public bool ShowTabs { get { return _showTabs; } set { _showTabs = value; } }
-        /// <summary>缩进方式</summary>
+        /// <summary>（仅保存）</summary>
         public IndentStyle IndentStyle { get { return _indentStyle; } set { _indentStyle = value; } }
         /// <summary>编辑器字体</summary>
         public Font Font { get { return _owner.Font; } set { _owner.Font = value; } }
     }
 
-    /// <summary>文档</summary>
+    /// <summary>文档：偏移按 "\n" 行尾计</summary>
     public interface IDocument
     {
-        /// <summary>全部文本（行尾为 "\n"）</summary>
+        /// <summary>全部文本；设置即替换（可撤销）</summary>
         string TextContent { get; set; }
-        /// <summary>每次编辑后触发</summary>
+        /// <summary>每次编辑后（打字、接口调用、撤销、重做）</summary>
         event DocumentEventHandler DocumentChanged;
         /// <summary>各行</summary>
         List<LineSegment> LineSegmentCollection { get; }
-        /// <summary>语法高亮策略</summary>
+        /// <summary>高亮策略（不着色）</summary>
         IHighlightingStrategy HighlightingStrategy { get; set; }
-        /// <summary>取第 line 行</summary>
+        /// <summary>第 line 行</summary>
         LineSegment GetLineSegment(int line);
-        /// <summary>偏移所在的行号</summary>
+        /// <summary>偏移所在行</summary>
         int GetLineNumberForOffset(int offset);
-        /// <summary>偏移转为位置（X = 列，Y = 行）</summary>
+        /// <summary>偏移转位置（X = 列，Y = 行）</summary>
         Point OffsetToPosition(int offset);
         /// <summary>偏移处的字符</summary>
         char GetCharAt(int offset);
-        /// <summary>在偏移处插入文本</summary>
+        /// <summary>插入</summary>
         void Insert(int offset, string text);
-        /// <summary>替换一段文本</summary>
+        /// <summary>替换，光标停在新文本后</summary>
         void Replace(int offset, int length, string text);
     }
 
@@ -362,28 +367,27 @@ namespace ICSharpCode.TextEditor.Document
     {
         private sealed class Edit { public int Offset; public string Old, New; }
 
-        private readonly TextBox _box;
+        private readonly TextArea _box;
+        private readonly Stack<Edit> _undo = new Stack<Edit>(), _redo = new Stack<Edit>();
         private string _text = "";
         private List<LineSegment> _lines;
         private bool _busy;
-        private readonly Stack<Edit> _undo = new Stack<Edit>(), _redo = new Stack<Edit>();
         private IHighlightingStrategy _highlightingStrategy = new DefaultHighlightingStrategy("Default");
 
-        internal DefaultDocument(TextBox box)
+        internal DefaultDocument(TextArea box)
         {
             _box = box;
             _box.TextChanged += (s, e) => BoxTextChanged();
         }
 
-        /// <summary>文档改变事件</summary>
+        /// <inheritdoc/>
         public event DocumentEventHandler DocumentChanged;
-
-        /// <summary>全部文本；设置时替换全部文本（可撤销）</summary>
+        /// <inheritdoc/>
         public string TextContent { get { return _text; } set { _box.Text = Normalize(value); } }
-        /// <summary>语法高亮策略（仅保存，不着色）</summary>
+        /// <inheritdoc/>
         public IHighlightingStrategy HighlightingStrategy { get { return _highlightingStrategy; } set { _highlightingStrategy = value; } }
 
-        /// <summary>各行（不含行尾）</summary>
+        /// <inheritdoc/>
         public List<LineSegment> LineSegmentCollection
         {
             get
@@ -399,10 +403,10 @@ namespace ICSharpCode.TextEditor.Document
             }
         }
 
-        /// <summary>取第 line 行</summary>
+        /// <inheritdoc/>
         public LineSegment GetLineSegment(int line) { return LineSegmentCollection[line]; }
 
-        /// <summary>偏移所在的行号</summary>
+        /// <inheritdoc/>
         public int GetLineNumberForOffset(int offset)
         {
             List<LineSegment> lines = LineSegmentCollection;
@@ -411,20 +415,20 @@ namespace ICSharpCode.TextEditor.Document
             return lo;
         }
 
-        /// <summary>偏移转为位置（X = 列，Y = 行）</summary>
+        /// <inheritdoc/>
         public Point OffsetToPosition(int offset)
         {
             int line = GetLineNumberForOffset(offset);
             return new Point(offset - LineSegmentCollection[line].Offset, line);
         }
 
-        /// <summary>偏移处的字符</summary>
+        /// <inheritdoc/>
         public char GetCharAt(int offset) { return _text[offset]; }
 
-        /// <summary>在偏移处插入文本</summary>
+        /// <inheritdoc/>
         public void Insert(int offset, string text) { Replace(offset, 0, text); }
 
-        /// <summary>替换一段文本，光标停在新文本之后</summary>
+        /// <inheritdoc/>
         public void Replace(int offset, int length, string text) { Change(offset, length, Normalize(text), true); }
 
         internal bool CanUndo { get { return _undo.Count > 0; } }
@@ -447,6 +451,7 @@ namespace ICSharpCode.TextEditor.Document
             Change(e.Offset, e.Old.Length, e.New, false);
         }
 
+        /// <summary>位置转偏移（越界时取最近处）</summary>
         internal int PositionToOffset(Point p)
         {
             List<LineSegment> lines = LineSegmentCollection;
@@ -459,28 +464,29 @@ namespace ICSharpCode.TextEditor.Document
         private void Change(int offset, int length, string text, bool record)
         {
             _busy = true;
-            try { _box.Select(offset, length); _box.SelectedText = text; }
+            try { _box.SetSel(offset, length); _box.SelectedText = text; }
             finally { _busy = false; }
-            _box.Select(offset + text.Length, 0);
-            _box.ScrollToCaret();
+            _box.SetSel(offset + text.Length, 0);
             Commit(record);
         }
 
+        /// <summary>打字等改动：把混入的 "\r" 改成 "\n"，再记录</summary>
         private void BoxTextChanged()
         {
             if (_busy) return;
-            if (_box.Text.IndexOf('\r') >= 0)
+            string t = _box.Text;
+            if (t.IndexOf('\r') >= 0)
             {
-                int caret = Normalize(_box.Text.Substring(0, _box.SelectionStart)).Length;
+                int caret = Normalize(t.Substring(0, _box.SelectionStart)).Length;
                 _busy = true;
-                try { _box.Text = Normalize(_box.Text); }
+                try { _box.Text = Normalize(t); }
                 finally { _busy = false; }
-                _box.Select(caret, 0);
-                _box.ScrollToCaret();
+                _box.SetSel(caret, 0);
             }
             Commit(true);
         }
 
+        /// <summary>与上次文本比较，记下改动的一段供撤销，并触发 DocumentChanged</summary>
         private void Commit(bool record)
         {
             string now = _box.Text;
@@ -509,10 +515,10 @@ namespace ICSharpCode.TextEditor.Document
 
         /// <summary>行首偏移</summary>
         public int Offset { get { return _offset; } }
-        /// <summary>行长（不含行尾）</summary>
+        /// <summary>长度（不含行尾）</summary>
         public int Length { get { return _length; } }
 
-        /// <summary>取 column 处（或紧挨其左）的单词（字母、数字、下划线），没有时为 null</summary>
+        /// <summary>column 处或紧挨其左的单词（字母、数字、下划线），没有为 null</summary>
         public TextWord GetWord(int column)
         {
             string line = _document.TextContent.Substring(_offset, _length);
@@ -551,47 +557,47 @@ namespace ICSharpCode.TextEditor.Document
     /// <summary>一段选择</summary>
     public class DefaultSelection : ISelection
     {
-        private readonly int _offset, _length;
+        private readonly int _offset;
         private readonly string _selectedText;
 
-        internal DefaultSelection(int offset, int length, string selectedText) { _offset = offset; _length = length; _selectedText = selectedText; }
+        internal DefaultSelection(int offset, string selectedText) { _offset = offset; _selectedText = selectedText; }
 
-        /// <summary>起始偏移</summary>
+        /// <inheritdoc/>
         public int Offset { get { return _offset; } }
-        /// <summary>长度</summary>
-        public int Length { get { return _length; } }
-        /// <summary>选中的文本</summary>
+        /// <inheritdoc/>
+        public int Length { get { return _selectedText.Length; } }
+        /// <inheritdoc/>
         public string SelectedText { get { return _selectedText; } }
     }
 
-    /// <summary>语法高亮策略</summary>
+    /// <summary>高亮策略</summary>
     public interface IHighlightingStrategy
     {
         /// <summary>名称，如 "C"、"ASM"</summary>
         string Name { get; }
     }
 
-    /// <summary>只记名称的高亮策略（本替身不着色）</summary>
+    /// <summary>只记名称的高亮策略（不着色）</summary>
     public class DefaultHighlightingStrategy : IHighlightingStrategy
     {
         private readonly string _name;
 
         internal DefaultHighlightingStrategy(string name) { _name = name; }
 
-        /// <summary>名称</summary>
+        /// <inheritdoc/>
         public string Name { get { return _name; } }
     }
 
     /// <summary>高亮策略工厂</summary>
     public static class HighlightingStrategyFactory
     {
-        /// <summary>按名称创建高亮策略</summary>
+        /// <summary>按名称创建</summary>
         public static IHighlightingStrategy CreateHighlightingStrategy(string name) { return new DefaultHighlightingStrategy(name); }
     }
 }
 
 namespace ICSharpCode.TextEditor.Gui.CompletionWindow
 {
-    /// <summary>mainForm.cs 有 using 此命名空间，但不用其中的类型；此类只让命名空间存在</summary>
+    /// <summary>mainForm.cs 有此 using 而不用其类型：此类只让命名空间存在</summary>
     internal static class NamespaceMarker { }
 }

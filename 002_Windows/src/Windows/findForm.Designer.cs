@@ -165,6 +165,7 @@ namespace FsEditor
             this.Text = "查找和替换";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.findForm_FormClosing);
             this.Load += new System.EventHandler(this.findForm_Load);
+            this.VisibleChanged += new System.EventHandler(this.findForm_VisibleChanged);
             this.groupFind.ResumeLayout(false);
             this.groupFind.PerformLayout();
             this.groupReplace.ResumeLayout(false);

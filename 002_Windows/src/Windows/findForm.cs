@@ -46,6 +46,18 @@ namespace FsEditor
         }
 
         /// <summary>
+        /// 显示时选中要查找的文本，便于直接输入
+        /// </summary>
+        private void findForm_VisibleChanged(object sender, EventArgs e)
+        {
+            if (this.Visible)
+            {
+                txtfind.SelectAll();
+                this.ActiveControl = txtfind;
+            }
+        }
+
+        /// <summary>
         /// 在当前文档中查找下一个
         /// </summary>
         public void btfindNext_Click(object sender, EventArgs e)

@@ -76,7 +76,7 @@ namespace FsEditor
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "转到";
-            this.Activated += new System.EventHandler(this.gotoForm_Activated);
+            this.VisibleChanged += new System.EventHandler(this.gotoForm_VisibleChanged);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

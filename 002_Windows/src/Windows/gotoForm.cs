@@ -24,12 +24,15 @@ namespace FsEditor
         }
 
         /// <summary>
-        /// 激活时选中原来的行号，便于直接输入
+        /// 显示时选中原来的行号，便于直接输入
         /// </summary>
-        private void gotoForm_Activated(object sender, EventArgs e)
+        private void gotoForm_VisibleChanged(object sender, EventArgs e)
         {
-            txtLine.SelectAll();
-            txtLine.Focus();
+            if (this.Visible)
+            {
+                txtLine.SelectAll();
+                this.ActiveControl = txtLine;
+            }
         }
 
         /// <summary>

@@ -38,6 +38,15 @@ namespace FsEditor
         }
 
         /// <summary>
+        /// 立即重绘：先处理窗口刚显示时的消息，否则加载期间（消息循环未运行）画不出来
+        /// </summary>
+        public override void Refresh()
+        {
+            Application.DoEvents();
+            base.Refresh();
+        }
+
+        /// <summary>
         /// 作为“关于”窗口时，单击即关闭
         /// </summary>
         private void startupForm_Click(object sender, EventArgs e)
