@@ -1,6 +1,5 @@
-// Stand-in for ICSharpCode.TextEditor (SharpDevelop 2.x editor), written for FsEditor: only the
-// members FsEditor calls, on a multi-line Windows Forms TextBox. Positions: Point(X = column, Y = line), 0-based.
-// Every line end inside is "\n" (box, TextContent, offsets); SaveFile writes the line end LoadFile found.
+// Stand-in for ICSharpCode.TextEditor (SharpDevelop 2.x), written for FsEditor: only the members FsEditor calls,
+// on a Windows Forms TextBox. Point(X = column, Y = line), 0-based. Line ends inside are "\n"; SaveFile writes the file's own.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -29,40 +28,37 @@ namespace ICSharpCode.TextEditor
             Font = new Font(FontFamily.GenericMonospace, 10);
             TextArea box = _activeTextAreaControl.TextArea;
             box.DragEnter += (s, e) => OnDragEnter(e);
-            box.DragOver += (s, e) => OnDragOver(e);
             box.DragDrop += (s, e) => OnDragDrop(e);
         }
 
-        private DefaultDocument Doc { get { return _activeTextAreaControl.TextArea.Doc; } }
+        private DefaultDocument Doc => _activeTextAreaControl.TextArea.Doc;
 
         /// <summary>编辑器属性</summary>
-        public TextEditorProperties TextEditorProperties { get { return _textEditorProperties; } }
+        public TextEditorProperties TextEditorProperties => _textEditorProperties;
         /// <summary>读写文件的编码</summary>
-        public Encoding Encoding { get { return _encoding; } set { _encoding = value; } }
+        public Encoding Encoding { get => _encoding; set => _encoding = value; }
         /// <summary>文本区</summary>
-        public TextAreaControl ActiveTextAreaControl { get { return _activeTextAreaControl; } }
+        public TextAreaControl ActiveTextAreaControl => _activeTextAreaControl;
         /// <summary>文档</summary>
-        public IDocument Document { get { return Doc; } }
+        public IDocument Document => Doc;
         /// <summary>能否撤销</summary>
-        public bool EnableUndo { get { return Doc.CanUndo; } }
+        public bool EnableUndo => Doc.CanUndo;
         /// <summary>能否重做</summary>
-        public bool EnableRedo { get { return Doc.CanRedo; } }
+        public bool EnableRedo => Doc.CanRedo;
         /// <summary>（仅保存）</summary>
-        public bool ShowEOLMarkers { get { return _showEOLMarkers; } set { _showEOLMarkers = value; } }
+        public bool ShowEOLMarkers { get => _showEOLMarkers; set => _showEOLMarkers = value; }
         /// <summary>（仅保存）</summary>
-        public bool ShowInvalidLines { get { return _showInvalidLines; } set { _showInvalidLines = value; } }
+        public bool ShowInvalidLines { get => _showInvalidLines; set => _showInvalidLines = value; }
         /// <summary>（仅保存）</summary>
-        public bool ShowSpaces { get { return _showSpaces; } set { _showSpaces = value; } }
+        public bool ShowSpaces { get => _showSpaces; set => _showSpaces = value; }
         /// <summary>（仅保存）</summary>
-        public bool ShowTabs { get { return _showTabs; } set { _showTabs = value; } }
+        public bool ShowTabs { get => _showTabs; set => _showTabs = value; }
         /// <summary>（仅保存）</summary>
-        public bool ShowVRuler { get { return _showVRuler; } set { _showVRuler = value; } }
-
+        public bool ShowVRuler { get => _showVRuler; set => _showVRuler = value; }
         /// <summary>撤销一步</summary>
-        public void Undo() { Doc.Undo(); }
-
+        public void Undo() => Doc.Undo();
         /// <summary>重做一步</summary>
-        public void Redo() { Doc.Redo(); }
+        public void Redo() => Doc.Redo();
 
         /// <summary>按 Encoding 读入文件，记下其行尾，清空撤销记录</summary>
         public void LoadFile(string fileName)
@@ -76,10 +72,7 @@ namespace ICSharpCode.TextEditor
         }
 
         /// <summary>按 Encoding 与文件原有行尾（新文件 "\r\n"）写出，不写 BOM</summary>
-        public void SaveFile(string fileName)
-        {
-            File.WriteAllBytes(fileName, _encoding.GetBytes(Doc.TextContent.Replace("\n", _lineEnd)));
-        }
+        public void SaveFile(string fileName) => File.WriteAllBytes(fileName, _encoding.GetBytes(Doc.TextContent.Replace("\n", _lineEnd)));
 
         /// <summary>按编辑器字体逐行打印（长行折行），自动分页</summary>
         public PrintDocument PrintDocument
@@ -142,19 +135,15 @@ namespace ICSharpCode.TextEditor
         }
 
         /// <summary>文本框</summary>
-        public TextArea TextArea { get { return _textArea; } }
+        public TextArea TextArea => _textArea;
         /// <summary>文档</summary>
-        public IDocument Document { get { return _textArea.Doc; } }
+        public IDocument Document => _textArea.Doc;
         /// <summary>光标</summary>
-        public Caret Caret { get { return _textArea.Caret; } }
+        public Caret Caret => _textArea.Caret;
         /// <summary>选择</summary>
-        public SelectionManager SelectionManager { get { return _selectionManager; } }
-
+        public SelectionManager SelectionManager => _selectionManager;
         /// <summary>光标移到 (line, column)，取消选择，滚动到可见</summary>
-        public void JumpTo(int line, int column)
-        {
-            _textArea.SetSel(_textArea.Doc.PositionToOffset(new Point(column, line)), 0);
-        }
+        public void JumpTo(int line, int column) => _textArea.SetSel(_textArea.Doc.PositionToOffset(new Point(column, line)), 0);
     }
 
     /// <summary>文本框（多行、双滚动条、不折行）</summary>
@@ -178,15 +167,15 @@ namespace ICSharpCode.TextEditor
             _clipboardHandler = new TextAreaClipboardHandler(this);
         }
 
-        internal DefaultDocument Doc { get { return _doc; } }
+        internal DefaultDocument Doc => _doc;
         /// <summary>选择长度（Mono 的 SelectionLength 跨行时不准）</summary>
-        internal int SelLength { get { return SelectedText.Length; } }
+        internal int SelLength => SelectedText.Length;
         /// <summary>光标</summary>
-        public Caret Caret { get { return _caret; } }
+        public Caret Caret => _caret;
         /// <summary>剪贴板操作</summary>
-        public TextAreaClipboardHandler ClipboardHandler { get { return _clipboardHandler; } }
+        public TextAreaClipboardHandler ClipboardHandler => _clipboardHandler;
         /// <summary>全部文本；设置即替换全部文本</summary>
-        public override string Text { get { return base.Text; } set { base.Text = DefaultDocument.Normalize(value); } }
+        public override string Text { get => base.Text; set => base.Text = DefaultDocument.Normalize(value); }
 
         /// <summary>选中一段并滚动到可见（Mono 的 Select(start, length) 跨行时会选错，故分步设置）</summary>
         internal void SetSel(int start, int length)
@@ -218,27 +207,36 @@ namespace ICSharpCode.TextEditor
     {
         private readonly TextArea _textArea;
 
-        internal Caret(TextArea textArea) { _textArea = textArea; }
-
+        internal Caret(TextArea textArea) => _textArea = textArea;
         /// <summary>偏移</summary>
-        public int Offset { get { return _textArea.SelectionStart; } }
+        public int Offset => _textArea.SelectionStart;
         /// <summary>位置（X = 列，Y = 行）</summary>
-        public Point Position { get { return _textArea.Doc.OffsetToPosition(Offset); } }
+        public Point Position => _textArea.Doc.OffsetToPosition(Offset);
         /// <summary>行</summary>
-        public int Line { get { return Position.Y; } }
+        public int Line => Position.Y;
         /// <summary>列</summary>
-        public int Column { get { return Position.X; } }
+        public int Column => Position.X;
     }
 
     /// <summary>选择（文本框只有一段）</summary>
     public class SelectionManager
     {
+        private sealed class Selection : ISelection
+        {
+            private readonly int _offset;
+            private readonly string _selectedText;
+
+            internal Selection(int offset, string selectedText) { _offset = offset; _selectedText = selectedText; }
+            public int Offset => _offset;
+            public int Length => _selectedText.Length;
+            public string SelectedText => _selectedText;
+        }
+
         private readonly TextArea _textArea;
 
-        internal SelectionManager(TextArea textArea) { _textArea = textArea; }
-
+        internal SelectionManager(TextArea textArea) => _textArea = textArea;
         /// <summary>选中的文本，未选为 ""</summary>
-        public string SelectedText { get { return _textArea.SelectedText ?? ""; } }
+        public string SelectedText => _textArea.SelectedText ?? "";
 
         /// <summary>各段选择（未选时为空）</summary>
         public List<ISelection> SelectionCollection
@@ -247,7 +245,7 @@ namespace ICSharpCode.TextEditor
             {
                 List<ISelection> list = new List<ISelection>();
                 string text = SelectedText;
-                if (text.Length > 0) list.Add(new DefaultSelection(_textArea.SelectionStart, text));
+                if (text.Length > 0) list.Add(new Selection(_textArea.SelectionStart, text));
                 return list;
             }
         }
@@ -265,22 +263,19 @@ namespace ICSharpCode.TextEditor
     {
         private readonly TextArea _textArea;
 
-        internal TextAreaClipboardHandler(TextArea textArea) { _textArea = textArea; }
-
+        internal TextAreaClipboardHandler(TextArea textArea) => _textArea = textArea;
         /// <summary>有选择</summary>
-        public bool EnableCut { get { return _textArea.SelLength > 0; } }
+        public bool EnableCut => _textArea.SelLength > 0;
         /// <summary>有选择</summary>
-        public bool EnableCopy { get { return EnableCut; } }
+        public bool EnableCopy => EnableCut;
         /// <summary>有选择</summary>
-        public bool EnableDelete { get { return EnableCut; } }
+        public bool EnableDelete => EnableCut;
         /// <summary>剪贴板有文本</summary>
         public bool EnablePaste { get { try { return Clipboard.ContainsText(); } catch { return false; } } }
         /// <summary>总为 true</summary>
-        public bool EnableSelectAll { get { return true; } }
-
+        public bool EnableSelectAll => true;
         /// <summary>剪切</summary>
         public void Cut(object sender, EventArgs e) { if (EnableCut) { Copy(sender, e); Delete(sender, e); } }
-
         /// <summary>复制</summary>
         public void Copy(object sender, EventArgs e) { if (EnableCopy) Clipboard.SetText(_textArea.SelectedText); }
 
@@ -299,7 +294,7 @@ namespace ICSharpCode.TextEditor
         }
 
         /// <summary>全选</summary>
-        public void SelectAll(object sender, EventArgs e) { _textArea.SelectAll(); }
+        public void SelectAll(object sender, EventArgs e) => _textArea.SelectAll();
     }
 }
 
@@ -321,20 +316,19 @@ namespace ICSharpCode.TextEditor.Document
         private bool _showInvalidLines, _showEOLMarker, _showSpaces, _showTabs;
         private IndentStyle _indentStyle = IndentStyle.Auto;
 
-        internal TextEditorProperties(Control owner) { _owner = owner; }
-
+        internal TextEditorProperties(Control owner) => _owner = owner;
         /// <summary>（仅保存）</summary>
-        public bool ShowInvalidLines { get { return _showInvalidLines; } set { _showInvalidLines = value; } }
+        public bool ShowInvalidLines { get => _showInvalidLines; set => _showInvalidLines = value; }
         /// <summary>（仅保存）</summary>
-        public bool ShowEOLMarker { get { return _showEOLMarker; } set { _showEOLMarker = value; } }
+        public bool ShowEOLMarker { get => _showEOLMarker; set => _showEOLMarker = value; }
         /// <summary>（仅保存）</summary>
-        public bool ShowSpaces { get { return _showSpaces; } set { _showSpaces = value; } }
+        public bool ShowSpaces { get => _showSpaces; set => _showSpaces = value; }
         /// <summary>（仅保存）</summary>
-        public bool ShowTabs { get { return _showTabs; } set { _showTabs = value; } }
+        public bool ShowTabs { get => _showTabs; set => _showTabs = value; }
         /// <summary>（仅保存）</summary>
-        public IndentStyle IndentStyle { get { return _indentStyle; } set { _indentStyle = value; } }
+        public IndentStyle IndentStyle { get => _indentStyle; set => _indentStyle = value; }
         /// <summary>编辑器字体</summary>
-        public Font Font { get { return _owner.Font; } set { _owner.Font = value; } }
+        public Font Font { get => _owner.Font; set => _owner.Font = value; }
     }
 
     /// <summary>文档：偏移按 "\n" 行尾计</summary>
@@ -372,7 +366,7 @@ namespace ICSharpCode.TextEditor.Document
         private string _text = "";
         private List<LineSegment> _lines;
         private bool _busy;
-        private IHighlightingStrategy _highlightingStrategy = new DefaultHighlightingStrategy("Default");
+        private IHighlightingStrategy _highlightingStrategy = HighlightingStrategyFactory.CreateHighlightingStrategy("Default");
 
         internal DefaultDocument(TextArea box)
         {
@@ -380,14 +374,10 @@ namespace ICSharpCode.TextEditor.Document
             _box.TextChanged += (s, e) => BoxTextChanged();
         }
 
-        /// <inheritdoc/>
         public event DocumentEventHandler DocumentChanged;
-        /// <inheritdoc/>
-        public string TextContent { get { return _text; } set { _box.Text = Normalize(value); } }
-        /// <inheritdoc/>
-        public IHighlightingStrategy HighlightingStrategy { get { return _highlightingStrategy; } set { _highlightingStrategy = value; } }
+        public string TextContent { get => _text; set => _box.Text = Normalize(value); }
+        public IHighlightingStrategy HighlightingStrategy { get => _highlightingStrategy; set => _highlightingStrategy = value; }
 
-        /// <inheritdoc/>
         public List<LineSegment> LineSegmentCollection
         {
             get
@@ -403,10 +393,8 @@ namespace ICSharpCode.TextEditor.Document
             }
         }
 
-        /// <inheritdoc/>
-        public LineSegment GetLineSegment(int line) { return LineSegmentCollection[line]; }
+        public LineSegment GetLineSegment(int line) => LineSegmentCollection[line];
 
-        /// <inheritdoc/>
         public int GetLineNumberForOffset(int offset)
         {
             List<LineSegment> lines = LineSegmentCollection;
@@ -415,40 +403,32 @@ namespace ICSharpCode.TextEditor.Document
             return lo;
         }
 
-        /// <inheritdoc/>
         public Point OffsetToPosition(int offset)
         {
             int line = GetLineNumberForOffset(offset);
             return new Point(offset - LineSegmentCollection[line].Offset, line);
         }
 
-        /// <inheritdoc/>
-        public char GetCharAt(int offset) { return _text[offset]; }
+        public char GetCharAt(int offset) => _text[offset];
 
-        /// <inheritdoc/>
-        public void Insert(int offset, string text) { Replace(offset, 0, text); }
+        public void Insert(int offset, string text) => Replace(offset, 0, text);
 
-        /// <inheritdoc/>
-        public void Replace(int offset, int length, string text) { Change(offset, length, Normalize(text), true); }
+        public void Replace(int offset, int length, string text) => Change(offset, length, Normalize(text), true);
 
-        internal bool CanUndo { get { return _undo.Count > 0; } }
-        internal bool CanRedo { get { return _redo.Count > 0; } }
+        internal bool CanUndo => _undo.Count > 0;
+        internal bool CanRedo => _redo.Count > 0;
         internal void ClearUndo() { _undo.Clear(); _redo.Clear(); }
 
-        internal void Undo()
-        {
-            if (_undo.Count == 0) return;
-            Edit e = _undo.Pop();
-            _redo.Push(e);
-            Change(e.Offset, e.New.Length, e.Old, false);
-        }
+        internal void Undo() => Step(_undo, _redo, true);
+        internal void Redo() => Step(_redo, _undo, false);
 
-        internal void Redo()
+        /// <summary>从 from 取一步改动，撤销（undo）或重做它，放进 to</summary>
+        private void Step(Stack<Edit> from, Stack<Edit> to, bool undo)
         {
-            if (_redo.Count == 0) return;
-            Edit e = _redo.Pop();
-            _undo.Push(e);
-            Change(e.Offset, e.Old.Length, e.New, false);
+            if (from.Count == 0) return;
+            Edit e = from.Pop();
+            to.Push(e);
+            if (undo) Change(e.Offset, e.New.Length, e.Old, false); else Change(e.Offset, e.Old.Length, e.New, false);
         }
 
         /// <summary>位置转偏移（越界时取最近处）</summary>
@@ -459,7 +439,7 @@ namespace ICSharpCode.TextEditor.Document
             return ls.Offset + Math.Max(0, Math.Min(p.X, ls.Length));
         }
 
-        internal static string Normalize(string s) { return (s ?? "").Replace("\r\n", "\n").Replace('\r', '\n'); }
+        internal static string Normalize(string s) => (s ?? "").Replace("\r\n", "\n").Replace('\r', '\n');
 
         private void Change(int offset, int length, string text, bool record)
         {
@@ -475,15 +455,10 @@ namespace ICSharpCode.TextEditor.Document
         {
             if (_busy) return;
             string t = _box.Text;
-            if (t.IndexOf('\r') >= 0)
-            {
-                int caret = Normalize(t.Substring(0, _box.SelectionStart)).Length;
-                _busy = true;
-                try { _box.Text = Normalize(t); }
-                finally { _busy = false; }
-                _box.SetSel(caret, 0);
-            }
-            Commit(true);
+            if (t.IndexOf('\r') < 0) { Commit(true); return; }
+            int caret = Normalize(t.Substring(0, _box.SelectionStart)).Length;
+            _box.Text = Normalize(t);
+            _box.SetSel(caret, 0);
         }
 
         /// <summary>与上次文本比较，记下改动的一段供撤销，并触发 DocumentChanged</summary>
@@ -512,11 +487,10 @@ namespace ICSharpCode.TextEditor.Document
         private readonly int _offset, _length;
 
         internal LineSegment(DefaultDocument document, int offset, int length) { _document = document; _offset = offset; _length = length; }
-
         /// <summary>行首偏移</summary>
-        public int Offset { get { return _offset; } }
+        public int Offset => _offset;
         /// <summary>长度（不含行尾）</summary>
-        public int Length { get { return _length; } }
+        public int Length => _length;
 
         /// <summary>column 处或紧挨其左的单词（字母、数字、下划线），没有为 null</summary>
         public TextWord GetWord(int column)
@@ -537,10 +511,9 @@ namespace ICSharpCode.TextEditor.Document
     {
         private readonly string _word;
 
-        internal TextWord(string word) { _word = word; }
-
+        internal TextWord(string word) => _word = word;
         /// <summary>单词文本</summary>
-        public string Word { get { return _word; } }
+        public string Word => _word;
     }
 
     /// <summary>一段选择</summary>
@@ -554,22 +527,6 @@ namespace ICSharpCode.TextEditor.Document
         string SelectedText { get; }
     }
 
-    /// <summary>一段选择</summary>
-    public class DefaultSelection : ISelection
-    {
-        private readonly int _offset;
-        private readonly string _selectedText;
-
-        internal DefaultSelection(int offset, string selectedText) { _offset = offset; _selectedText = selectedText; }
-
-        /// <inheritdoc/>
-        public int Offset { get { return _offset; } }
-        /// <inheritdoc/>
-        public int Length { get { return _selectedText.Length; } }
-        /// <inheritdoc/>
-        public string SelectedText { get { return _selectedText; } }
-    }
-
     /// <summary>高亮策略</summary>
     public interface IHighlightingStrategy
     {
@@ -577,22 +534,19 @@ namespace ICSharpCode.TextEditor.Document
         string Name { get; }
     }
 
-    /// <summary>只记名称的高亮策略（不着色）</summary>
-    public class DefaultHighlightingStrategy : IHighlightingStrategy
-    {
-        private readonly string _name;
-
-        internal DefaultHighlightingStrategy(string name) { _name = name; }
-
-        /// <inheritdoc/>
-        public string Name { get { return _name; } }
-    }
-
-    /// <summary>高亮策略工厂</summary>
+    /// <summary>高亮策略工厂：策略只记名称（不着色）</summary>
     public static class HighlightingStrategyFactory
     {
+        private sealed class Strategy : IHighlightingStrategy
+        {
+            private readonly string _name;
+
+            internal Strategy(string name) => _name = name;
+            public string Name => _name;
+        }
+
         /// <summary>按名称创建</summary>
-        public static IHighlightingStrategy CreateHighlightingStrategy(string name) { return new DefaultHighlightingStrategy(name); }
+        public static IHighlightingStrategy CreateHighlightingStrategy(string name) => new Strategy(name);
     }
 }
 

@@ -163,5 +163,29 @@ namespace FsEditor.Tests
             Assert.Empty(pane.Messages);
             App.CloseAll();
         }
+
+        [Fact]
+        public void Compile_FillsThePanesAndADroppedExeRuns()
+        {
+            mainForm f = App.Start();
+            App.Open(App.Write("warn.c", "int main()\r\n{\r\n    int unused;\r\n    return y;\r\n}\r\n"), SourceFileType.C);
+            App.Call(f, "menuBuild_CompileAndLink_Click", f, EventArgs.Empty);
+            Assert.Equal(1, messageForm.Instance.Messages.ErrorCount);
+            Assert.NotEqual(0, messageForm.Instance.Messages.WarnningCount);
+            Assert.Equal(1 + messageForm.Instance.Messages.WarnningCount, messageForm.Instance.messageList.Items.Count);
+            Assert.Contains("warn.c", outputForm.Instance.txtOutput.Text);
+
+            string exe = Path.Combine(App.Dir, "warn.exe");
+            App.Open(App.Write("warn.c", "int main() { return 0; }\r\n"), SourceFileType.C);
+            App.Call(f, "menuBuild_CompileAndLink_Click", f, EventArgs.Empty);
+            Assert.True(File.Exists(exe));
+
+            string source = Path.Combine(Widgets.MainDir, "bin", "source.exe");
+            File.Delete(source);
+            DataObject data = new DataObject(DataFormats.FileDrop, new string[] { exe });
+            App.Call(f, "mainForm_DragDrop", f, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+            Assert.Equal(File.ReadAllBytes(exe), File.ReadAllBytes(source));
+            App.CloseAll();
+        }
     }
 }

@@ -224,7 +224,7 @@ namespace FsEditor
         {
             mainForm.Instance.printCD.Document = this.sourceEditor.PrintDocument;
             if (mainForm.Instance.printCD.ShowDialog() == DialogResult.OK)
-                this.sourceEditor.PrintDocument.Print();
+                mainForm.Instance.printCD.Document.Print();
         }
 
         /// <summary>
