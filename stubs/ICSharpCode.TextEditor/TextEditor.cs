@@ -95,7 +95,7 @@ namespace ICSharpCode.TextEditor
                         string line = sb.Length == 0 ? " " : sb.ToString();
                         float h = e.Graphics.MeasureString(line, Font, (int)m.Width).Height;
                         if (y + h > m.Bottom && y > m.Top) break;
-                        e.Graphics.DrawString(line, Font, Brushes.Black, new RectangleF(m.Left, y, m.Width, h));
+                        e.Graphics.DrawString(line, Font, Brushes.Black, new RectangleF(m.Left, y, m.Width, m.Bottom - y));
                         y += h;
                     }
                     e.HasMorePages = next < lines.Length;
@@ -548,10 +548,4 @@ namespace ICSharpCode.TextEditor.Document
         /// <summary>按名称创建</summary>
         public static IHighlightingStrategy CreateHighlightingStrategy(string name) => new Strategy(name);
     }
-}
-
-namespace ICSharpCode.TextEditor.Gui.CompletionWindow
-{
-    /// <summary>mainForm.cs 有此 using 而不用其类型：此类只让命名空间存在</summary>
-    internal static class NamespaceMarker { }
 }
