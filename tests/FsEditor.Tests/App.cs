@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using ffEditor;
 
@@ -13,6 +15,37 @@ namespace FsEditor.Tests
     {
         public static readonly string Dir = Path.Combine(Path.GetTempPath(), "FsEditorTests" + Guid.NewGuid().ToString("N"));
         static bool _started;
+        static Control _ui;
+
+        /// <summary>
+        /// 在唯一的界面线程（有消息循环）上运行测试，窗体都在此线程上创建和使用
+        /// </summary>
+        public static void Run(Action test)
+        {
+            if (_ui == null)
+            {
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread thread = new Thread(delegate()
+                {
+                    _ui = new Control();
+                    _ui.CreateControl();
+                    ready.Set();
+                    Application.Run();
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.IsBackground = true;
+                thread.Start();
+                ready.WaitOne();
+            }
+            Exception error = null;
+            _ui.Invoke((MethodInvoker)delegate
+            {
+                try { test(); }
+                catch (Exception e) { error = e; }
+            });
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
 
         public static mainForm Start()
         {

@@ -52,7 +52,10 @@ namespace FsEditor
         private void startupForm_Click(object sender, EventArgs e)
         {
             if (_isShowOnHelp)
-                this.Close();
+            {
+                _isShowOnHelp = false;
+                this.Hide();
+            }
         }
 
         /// <summary>
@@ -60,8 +63,7 @@ namespace FsEditor
         /// </summary>
         private void startupForm_KeyDown(object sender, KeyEventArgs e)
         {
-            if (_isShowOnHelp)
-                this.Close();
+            startupForm_Click(sender, e);
         }
 
         /// <summary>
