@@ -198,8 +198,8 @@ namespace FsEditor.Tests
                 Assert.Equal(1 + messageForm.Instance.Messages.WarnningCount, messageForm.Instance.messageList.Items.Count);
                 Assert.Contains("warn.c", outputForm.Instance.txtOutput.Text);
 
-                string exe = Path.Combine(App.Dir, "warn.exe");
-                App.Open(App.Write("warn.c", "int main() { return 0; }\r\n"), SourceFileType.C);
+                string exe = Path.Combine(App.Dir, "ok.exe");
+                App.Open(App.Write("ok.c", "int main() { return 0; }\r\n"), SourceFileType.C);
                 App.Call(f, "menuBuild_CompileAndLink_Click", f, EventArgs.Empty);
                 Assert.True(File.Exists(exe));
 

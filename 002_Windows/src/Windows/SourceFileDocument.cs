@@ -120,6 +120,7 @@ namespace FsEditor
         {
             if (_fileWatcher == null)
                 this._fileWatcher = new FileSystemWatcher();
+            _fileWatcher.SynchronizingObject = this;    //在界面线程上提示
             _fileWatcher.Filter = _file.FileName;
             _fileWatcher.Path = _file.OutputDir;
             _fileWatcher.IncludeSubdirectories = false;
@@ -154,7 +155,7 @@ namespace FsEditor
                 {
                     path = Application.StartupPath + "\\bin\\_changing.txt";
                     System.IO.File.Copy(e.FullPath, path, true);
-                    textControl.TextArea.Text = System.IO.File.ReadAllText(path);
+                    textControl.TextArea.Text = System.IO.File.ReadAllText(path, sourceEditor.Encoding);
                     if (System.IO.File.Exists(path))
                         System.IO.File.Delete(path);
                 }
