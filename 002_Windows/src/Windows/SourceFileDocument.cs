@@ -493,7 +493,7 @@ namespace FsEditor
             mf.toolbar_Copy.Enabled = textControl.TextArea.ClipboardHandler.EnableCopy;
             mf.menuEdit_Cut.Enabled = textControl.TextArea.ClipboardHandler.EnableCut;
             mf.toolbar_Cut.Enabled = textControl.TextArea.ClipboardHandler.EnableCut;
-            mf.menuEdit_Del.Enabled = !textControl.TextArea.ClipboardHandler.EnableDelete;
+            mf.menuEdit_Del.Enabled = textControl.TextArea.ClipboardHandler.EnableDelete;
             mf.menuEdit_Paste.Enabled = textControl.TextArea.ClipboardHandler.EnablePaste;
             mf.toolbar_Paste.Enabled = textControl.TextArea.ClipboardHandler.EnablePaste;
             mf.menuEdit_SelectAll.Enabled = textControl.TextArea.ClipboardHandler.EnableSelectAll;
@@ -514,6 +514,7 @@ namespace FsEditor
             mainForm.Instance.mainStatusInfo.Text = string.Format("行 {0:N0}  列 {1:N0}", this.textControl.Caret.Line + 1, this.textControl.Caret.Column + 1);
             int offset = textControl.TextArea.Caret.Offset;
             findForm.Instance.Start = offset;
+            ChangeMainMenuStatus();
 
             if (offset >= 0 && offset < textControl.Document.TextContent.Length)
             {
