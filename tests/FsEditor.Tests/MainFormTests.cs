@@ -121,6 +121,11 @@ namespace FsEditor.Tests
                 f.menuEdit_Paste_Click(f, EventArgs.Empty);
                 Assert.Equal("ABCABC", doc.sourceEditor.Document.TextContent);
 
+                doc.textControl.JumpTo(0, 3);
+                DataObject text = new DataObject(DataFormats.Text, "xyz");
+                App.Call(doc, "sourceEditor_DragDrop", doc, new DragEventArgs(text, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+                Assert.Equal("ABCxyzABC", doc.sourceEditor.Document.TextContent);
+
                 App.Call(doc, "sourceFontBig_Click", doc, EventArgs.Empty);
                 Assert.Equal(15f, doc.sourceEditor.Font.Size);
                 App.CloseAll();
