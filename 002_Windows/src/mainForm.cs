@@ -72,6 +72,7 @@ namespace FsEditor
                 this.WindowState = FormWindowState.Maximized;
             }
             mainTools.Visible= Convert.ToBoolean(Properties.Settings.Default.mainForm_mainTools);
+            menuView_Tool.Checked = Convert.ToBoolean(Properties.Settings.Default.mainForm_mainTools);
 
 
             messageForm.Instance.messageList.Columns[1].Width=Properties.Settings.Default.message_list_line_width;
@@ -291,7 +292,9 @@ namespace FsEditor
         private void menuFile_RecentlyFile_Item_Click(object sender, EventArgs e)
         {
             RecentFileItem item = (RecentFileItem)((ToolStripMenuItem)sender).Tag;
-            if (!IsDocumentOpened(item.FileName.ToLower()))
+            if (!File.Exists(item.FileName))
+                MessageBox.Show(string.Format("找不到文件‘{0}’，\n它可能已被删除或更名。", item.FileName), "打开", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            else if (!IsDocumentOpened(item.FileName.ToLower()))
                 CreateSourceFile(item.FileName, item.FileType);
         }
 
@@ -415,6 +418,9 @@ namespace FsEditor
             if (mainDock.DocumentsCount == 0)
             {
                 EnableMenu(false);
+                menuBuild_CompileAndLink.Enabled = false;
+                menuBuild_Run.Enabled = false;
+                toolbar_Run.Enabled = false;
             }
         }
 

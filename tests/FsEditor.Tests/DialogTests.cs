@@ -70,7 +70,7 @@ namespace FsEditor.Tests
         }
 
         [Fact]
-        public void Replace_WorksWithAnEmptyClipboardAndReplaceAllReplacesTheRest()
+        public void Replace_WorksWithAnEmptyClipboardOrReplacementAndReplaceAllReplacesTheRest()
         {
             App.Run(() =>
             {
@@ -90,8 +90,14 @@ namespace FsEditor.Tests
                 Assert.Equal(4, doc.textControl.SelectionManager.SelectionCollection[0].Offset);
                 Assert.Equal("", Clipboard.GetText());
 
+                find.txtReplace.Text = "";
+                App.Call(find, "btReplace_Click", find, EventArgs.Empty);    //替换为空：删除它并找到下一个
+                Assert.Equal("b22  a1", doc.sourceEditor.Document.TextContent);
+                Assert.Equal(5, doc.textControl.SelectionManager.SelectionCollection[0].Offset);
+
+                find.txtReplace.Text = "b22";
                 App.Call(find, "btReplaceAll_Click", find, EventArgs.Empty);
-                Assert.Equal("b22 b22 b22", doc.sourceEditor.Document.TextContent);
+                Assert.Equal("b22  b22", doc.sourceEditor.Document.TextContent);
                 App.CloseAll();
             });
         }

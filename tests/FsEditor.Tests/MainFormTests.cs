@@ -46,10 +46,15 @@ namespace FsEditor.Tests
                 c.Activate();
                 Assert.Equal(c.File.FileName + " - FsEditor", f.Text);
                 Assert.Same(c.File, propertyForm.Instance.File);
+                a.sourceEditor.Document.Insert(0, "int a;");
+                Assert.True(f.menuBuild_Run.Enabled);
 
                 App.CloseAll();
                 Assert.Equal(0, f.mainDock.DocumentsCount);
                 Assert.False(f.menuFile_Save.Enabled);
+                Assert.False(f.menuBuild_CompileAndLink.Enabled);
+                Assert.False(f.menuBuild_Run.Enabled);
+                Assert.False(f.toolbar_Run.Enabled);
             });
         }
 
@@ -125,6 +130,10 @@ namespace FsEditor.Tests
                 DataObject text = new DataObject(DataFormats.Text, "xyz");
                 App.Call(doc, "sourceEditor_DragDrop", doc, new DragEventArgs(text, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
                 Assert.Equal("ABCxyzABC", doc.sourceEditor.Document.TextContent);
+                doc.sourceEditor.Document.Insert(9, "\n");
+                doc.textControl.JumpTo(1, 0);
+                App.Call(f, "menuEdit_SelectAll_Click", f, EventArgs.Empty);
+                Assert.Equal("ABCxyzABC\n", doc.textControl.SelectionManager.SelectedText);
 
                 App.Call(doc, "sourceFontBig_Click", doc, EventArgs.Empty);
                 Assert.Equal(15f, doc.sourceEditor.Font.Size);
@@ -202,6 +211,7 @@ namespace FsEditor.Tests
                 Assert.NotEqual(0, messageForm.Instance.Messages.WarnningCount);
                 Assert.Equal(1 + messageForm.Instance.Messages.WarnningCount, messageForm.Instance.messageList.Items.Count);
                 Assert.Contains("warn.c", outputForm.Instance.txtOutput.Text);
+                Assert.DoesNotContain("\r\r", outputForm.Instance.txtOutput.Text);
 
                 string exe = Path.Combine(App.Dir, "ok.exe");
                 App.Open(App.Write("ok.c", "int main() { return 0; }\r\n"), SourceFileType.C);

@@ -427,8 +427,13 @@ namespace FsEditor
                 return;
             }
             string save = Clipboard.GetText();
-            Clipboard.SetText(replaceText);
-            mainForm.Instance.menuEdit_Paste_Click(new object(), new EventArgs());
+            if (replaceText == string.Empty)
+                textControl.TextArea.ClipboardHandler.Delete(new object(), new EventArgs());
+            else
+            {
+                Clipboard.SetText(replaceText);
+                mainForm.Instance.menuEdit_Paste_Click(new object(), new EventArgs());
+            }
             findForm.Instance.btfindNext_Click(new object(), new EventArgs());
             if (save != string.Empty) Clipboard.SetText(save); else Clipboard.Clear();
         }
