@@ -85,6 +85,7 @@ namespace ICSharpCode.TextEditor
                 pd.BeginPrint += (s, e) => { lines = Doc.TextContent.Split('\n'); next = 0; };
                 pd.PrintPage += (s, e) =>
                 {
+                    e.Graphics.ScaleTransform(0.72f, 0.72f);   // 本机（Mono）打印的一个单位落为 1 点，MarginBounds 以 1/100 英寸计
                     RectangleF m = e.MarginBounds;
                     float y = m.Top;
                     for (; next < lines.Length; next++)
@@ -196,7 +197,7 @@ namespace ICSharpCode.TextEditor
                 case Keys.Control | Keys.X: _clipboardHandler.Cut(this, EventArgs.Empty); return true;
                 case Keys.Control | Keys.C: _clipboardHandler.Copy(this, EventArgs.Empty); return true;
                 case Keys.Control | Keys.V: _clipboardHandler.Paste(this, EventArgs.Empty); return true;
-                case Keys.Control | Keys.A: SelectAll(); return true;
+                case Keys.Control | Keys.A: _clipboardHandler.SelectAll(this, EventArgs.Empty); return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
@@ -293,8 +294,8 @@ namespace ICSharpCode.TextEditor
             if (len > 0 || at < _textArea.Doc.TextContent.Length) _textArea.Doc.Replace(at, Math.Max(len, 1), "");
         }
 
-        /// <summary>全选</summary>
-        public void SelectAll(object sender, EventArgs e) => _textArea.SelectAll();
+        /// <summary>全选（Mono 的 TextBox.SelectAll 在光标位于末尾时不选）</summary>
+        public void SelectAll(object sender, EventArgs e) => _textArea.SetSel(0, _textArea.TextLength);
     }
 }
 
