@@ -82,9 +82,11 @@ namespace ICSharpCode.TextEditor
                 PrintDocument pd = new PrintDocument();
                 string[] lines = null;
                 int next = 0;
+                StringFormat noClip = new StringFormat(StringFormatFlags.NoClip);   // Mono 按布局矩形裁剪时会错切掉页下部的行
                 pd.BeginPrint += (s, e) => { lines = Doc.TextContent.Split('\n'); next = 0; };
                 pd.PrintPage += (s, e) =>
                 {
+                    e.Graphics.ResetTransform();               // Mono 各页沿用同一个 Graphics 及其变换
                     e.Graphics.ScaleTransform(0.72f, 0.72f);   // 本机（Mono）打印的一个单位落为 1 点，MarginBounds 以 1/100 英寸计
                     RectangleF m = e.MarginBounds;
                     float y = m.Top;
@@ -96,7 +98,7 @@ namespace ICSharpCode.TextEditor
                         string line = sb.Length == 0 ? " " : sb.ToString();
                         float h = e.Graphics.MeasureString(line, Font, (int)m.Width).Height;
                         if (y + h > m.Bottom && y > m.Top) break;
-                        e.Graphics.DrawString(line, Font, Brushes.Black, new RectangleF(m.Left, y, m.Width, m.Bottom - y));
+                        e.Graphics.DrawString(line, Font, Brushes.Black, new RectangleF(m.Left, y, m.Width, m.Bottom - y), noClip);
                         y += h;
                     }
                     e.HasMorePages = next < lines.Length;
