@@ -403,6 +403,10 @@ namespace FsEditor
             {
                 Properties.Settings.Default.mainForm_isMaxSize = 1;
             }
+            else if (this.WindowState == FormWindowState.Normal)
+            {
+                Properties.Settings.Default.mainForm_isMaxSize = 0;
+            }
 
             mainStatusMessage.Width = (int)(mainStatus.Width * 0.7);
 

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using ffEditor;
 using ffEditor.Compiler;
 using Xunit;
@@ -29,7 +31,7 @@ namespace FsEditor.Tests
         ICompiler Compile(string name, string source, bool result = true)
         {
             File.WriteAllText(Path.Combine(dir, name), source);
-            string type = Path.GetExtension(name).TrimStart('.');
+            string type = Path.GetExtension(name).TrimStart('.').ToLower();
             ICompiler compiler = CompileFactory.GetCompiler(type);
             Assert.Equal(result, compiler.Compile(new CompileFile { FileName = name, OutputDir = dir, FileType = type.ToUpper() }));
             return compiler;
@@ -89,6 +91,30 @@ namespace FsEditor.Tests
             Assert.Empty(c.Messages);
             Assert.True(File.Exists(Path.Combine(dir, "prog.obj")), c.Output.ToString());
             Assert.True(File.Exists(Path.Combine(dir, "prog.exe")), c.Output.ToString());
+
+            Compile("UPPER.ASM", Asm);
+            Assert.Equal(new[] { "UPPER.ASM", "UPPER.exe", "UPPER.obj" },
+                         Array.ConvertAll(Directory.GetFiles(dir, "UPPER*"), Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+        }
+
+        [Fact]
+        public void ManyErrors_FillingThePipe_DoNotHangTheCompile()
+        {
+            string c = "int main()\n{\n", asm = "code segment\n";
+            for (int i = 0; i < 2000; i++)
+            {
+                c += "    v" + i + " = 1;\n";
+                asm += "  bad" + i + " ax\n";
+            }
+            foreach (string[] source in new[] { new[] { "many.c", c + "}\n" }, new[] { "many.asm", asm + "code ends\nend\n" } })
+            {
+                File.WriteAllText(Path.Combine(dir, source[0]), source[1]);
+                ICompiler compiler = CompileFactory.GetCompiler(Path.GetExtension(source[0]).TrimStart('.'));
+                Thread t = new Thread(() => compiler.Compile(new CompileFile { FileName = source[0], OutputDir = dir })) { IsBackground = true };
+                t.Start();
+                Assert.True(t.Join(TimeSpan.FromSeconds(60)), source[0] + " hangs");
+                Assert.Equal(2000, compiler.Messages.ErrorCount);
+            }
         }
 
         [Fact]

@@ -20,6 +20,13 @@ namespace FsEditor.Tests
                 Assert.Equal(DockState.DockBottom, messageForm.Instance.DockState);
                 Assert.Equal(DockState.DockBottom, outputForm.Instance.DockState);
 
+                // 最大化过的窗口还原为正常大小后，退出时记下的不再是最大化
+                Type settingsType = typeof(mainForm).Assembly.GetType("FsEditor.Properties.Settings");
+                object settings = settingsType.GetProperty("Default").GetValue(null);
+                settingsType.GetProperty("mainForm_isMaxSize").SetValue(settings, 1);
+                App.Call(f, "mainForm_Resize", f, EventArgs.Empty);
+                Assert.Equal(0, settingsType.GetProperty("mainForm_isMaxSize").GetValue(settings));
+
                 App.CloseAll();
                 FormClosingEventArgs e = new FormClosingEventArgs(CloseReason.UserClosing, false);
                 App.Call(f, "mainForm_FormClosing", f, e);
@@ -206,7 +213,7 @@ namespace FsEditor.Tests
             {
                 mainForm f = App.Start();
                 App.Open(App.Write("warn.c", "int main()\r\n{\r\n    int unused;\r\n    return y;\r\n}\r\n"), SourceFileType.C);
-                App.Call(f, "menuBuild_CompileAndLink_Click", f, EventArgs.Empty);
+                Assert.False(f.GetActive().Compile());   // 有错误：运行不启动旧的程序
                 Assert.Equal(1, messageForm.Instance.Messages.ErrorCount);
                 Assert.NotEqual(0, messageForm.Instance.Messages.WarnningCount);
                 Assert.Equal(1 + messageForm.Instance.Messages.WarnningCount, messageForm.Instance.messageList.Items.Count);
@@ -217,6 +224,13 @@ namespace FsEditor.Tests
                 App.Open(App.Write("ok.c", "int main() { return 0; }\r\n"), SourceFileType.C);
                 App.Call(f, "menuBuild_CompileAndLink_Click", f, EventArgs.Empty);
                 Assert.True(File.Exists(exe));
+                Assert.True(f.GetActive().Compile());
+
+                string mainDir = Widgets.MainDir;
+                Widgets.MainDir = App.Dir;   // 没有 TCC 等文件
+                try { Assert.False(f.GetActive().Compile()); }
+                finally { Widgets.MainDir = mainDir; }
+                Assert.Contains("编译所需文件不完整", outputForm.Instance.txtOutput.Text);
 
                 string source = Path.Combine(Widgets.MainDir, "bin", "source.exe");
                 File.Delete(source);

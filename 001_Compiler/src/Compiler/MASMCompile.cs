@@ -53,9 +53,9 @@ namespace ffEditor.Compiler
             Process p = new Process();
             p.StartInfo = psi;
             p.Start();
-            p.WaitForExit();
+            string output = p.StandardOutput.ReadToEnd();   //先读完输出，否则输出塞满管道时进程无法退出
 
-            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
 
             p.Close();
 
@@ -124,7 +124,7 @@ namespace ffEditor.Compiler
             if (File.Exists(masndir + objectFile))
             {
 				
-                File.Copy(masndir + objectFile, file.OutputDir + @"\" + file.FileName.TrimEnd("asm".ToCharArray()) + @"obj", true);
+                File.Copy(masndir + objectFile, file.OutputDir + @"\" + file.FileName.TrimEnd("asmASM".ToCharArray()) + @"obj", true);
             }
             else
             {
@@ -135,7 +135,7 @@ namespace ffEditor.Compiler
             _output.Append("\r\n(编译已完成...)\r\n");
 
 
-            _output.Append(string.Format("------------------------------------- ffEditor 链接: {0} -------------------------------------\r\n", file.FileName.TrimEnd("asm".ToCharArray()) + @"obj"));
+            _output.Append(string.Format("------------------------------------- ffEditor 链接: {0} -------------------------------------\r\n", file.FileName.TrimEnd("asmASM".ToCharArray()) + @"obj"));
             _output.Append("\r\n正在链接...\r\n");
 
             //=======================================================================
@@ -153,9 +153,9 @@ namespace ffEditor.Compiler
             
             p2.StartInfo = psi2;
             p2.Start();
-            p2.WaitForExit();
-
             output = p2.StandardOutput.ReadToEnd();
+
+            p2.WaitForExit();
 
             p2.Close();
 
@@ -166,7 +166,7 @@ namespace ffEditor.Compiler
 
             if (File.Exists(masndir + outputFile))
             {
-                File.Copy(masndir + outputFile, file.OutputDir + @"\" + file.FileName.TrimEnd("asm".ToCharArray()) + @"exe", true);
+                File.Copy(masndir + outputFile, file.OutputDir + @"\" + file.FileName.TrimEnd("asmASM".ToCharArray()) + @"exe", true);
                 File.Delete(masndir + outputFile);
             }
 
@@ -174,7 +174,7 @@ namespace ffEditor.Compiler
             // 去掉无用的注释
             //=======================================================================
             // 替换文件名
-            output = output.Replace(objectFile, file.FileName.TrimEnd("asm".ToCharArray()) + @"obj");
+            output = output.Replace(objectFile, file.FileName.TrimEnd("asmASM".ToCharArray()) + @"obj");
             // 删除无用的信息
             output = output.Replace("Invalid keyboard code specified\r\n", "");
             output = output.Replace("Microsoft (R) Overlay Linker  Version 3.65   \r\n", "");

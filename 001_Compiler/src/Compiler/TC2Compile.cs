@@ -69,9 +69,9 @@ namespace ffEditor.Compiler
             Process p = new Process();
             p.StartInfo = psi;
             p.Start();
-            p.WaitForExit();
+            string output = p.StandardOutput.ReadToEnd();   //先读完输出，否则输出塞满管道时进程无法退出
 
-            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
 
             p.Close();
 

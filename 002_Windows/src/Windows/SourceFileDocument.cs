@@ -119,13 +119,15 @@ namespace FsEditor
         public void Watching()
         {
             if (_fileWatcher == null)
+            {
                 this._fileWatcher = new FileSystemWatcher();
+                BindingWatchEvents();
+            }
             _fileWatcher.SynchronizingObject = this;    //在界面线程上提示
             _fileWatcher.Filter = _file.FileName;
             _fileWatcher.Path = _file.OutputDir;
             _fileWatcher.IncludeSubdirectories = false;
             _fileWatcher.NotifyFilter = NotifyFilters.Size | NotifyFilters.FileName | NotifyFilters.DirectoryName;
-            BindingWatchEvents();
             _fileWatcher.EnableRaisingEvents = true;
         }
 
@@ -159,7 +161,10 @@ namespace FsEditor
                     if (System.IO.File.Exists(path))
                         System.IO.File.Delete(path);
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(string.Format("无法更新文件‘{0}’的内容：\n{1}", e.FullPath, ex.Message), "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
         }
 
@@ -170,6 +175,7 @@ namespace FsEditor
         {
             MessageBox.Show(string.Format("文件‘{0}’在 fsEditor 外部被更名，\n按下[确定]将重新命名本文件。", e.OldFullPath));
             Renamed(e.FullPath);
+            Watching();     //监视新的文件名
         }
 
         /// <summary>
@@ -263,6 +269,8 @@ namespace FsEditor
         {
             outputForm.Instance.Show();
             this.Save();
+            if (_isTemp)    //保存被取消，没有可编译的文件
+                return false;
             ICompiler compiler = CompileFactory.GetCompiler(_file.FileType.ToLower());
 
             if (compiler == null)
@@ -271,16 +279,14 @@ namespace FsEditor
             }
             else
             {
-                if (compiler.Compile(_file))
-                {
-                    _messages = compiler.Messages;
-                    _outputContent = compiler.Output.ToString();
-                    outputForm.Instance.txtOutput.Text = _outputContent;
-                    messageForm.Instance.Messages = _messages;
-                }
+                bool compiled = compiler.Compile(_file);
+                _messages = compiler.Messages;
+                _outputContent = compiler.Output.ToString();
+                outputForm.Instance.txtOutput.Text = _outputContent;
+                messageForm.Instance.Messages = _messages;
                 if (messageForm.Instance.Messages.Count != 0)
                     messageForm.Instance.Show();
-                return true;
+                return compiled && _messages.ErrorCount == 0;   //有错误时不运行旧的程序
             }
         }
 
@@ -614,9 +620,14 @@ namespace FsEditor
                     if (result == DialogResult.Cancel)
                         e.Cancel = true;
                     else
+                    {
                         Save();
+                        e.Cancel = _isTemp;     //保存对话框被取消时不关闭
+                    }
                 }
             }
+            if (e.Cancel)
+                return;
             messageForm.Instance.Messages = null;
             if (_fileWatcher != null)
             {
