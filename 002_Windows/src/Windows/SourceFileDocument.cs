@@ -175,7 +175,8 @@ namespace FsEditor
         {
             MessageBox.Show(string.Format("文件‘{0}’在 fsEditor 外部被更名，\n按下[确定]将重新命名本文件。", e.OldFullPath));
             Renamed(e.FullPath);
-            Watching();     //监视新的文件名
+            _fileWatcher.EnableRaisingEvents = false;
+            Watching();     //重新开始监视新的文件名
         }
 
         /// <summary>
