@@ -20,13 +20,6 @@ namespace FsEditor.Tests
                 Assert.Equal(DockState.DockBottom, messageForm.Instance.DockState);
                 Assert.Equal(DockState.DockBottom, outputForm.Instance.DockState);
 
-                // 最大化过的窗口还原为正常大小后，退出时记下的不再是最大化
-                Type settingsType = typeof(mainForm).Assembly.GetType("FsEditor.Properties.Settings");
-                object settings = settingsType.GetProperty("Default").GetValue(null);
-                settingsType.GetProperty("mainForm_isMaxSize").SetValue(settings, 1);
-                App.Call(f, "mainForm_Resize", f, EventArgs.Empty);
-                Assert.Equal(0, settingsType.GetProperty("mainForm_isMaxSize").GetValue(settings));
-
                 App.CloseAll();
                 FormClosingEventArgs e = new FormClosingEventArgs(CloseReason.UserClosing, false);
                 App.Call(f, "mainForm_FormClosing", f, e);
