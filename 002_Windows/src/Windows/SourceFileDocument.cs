@@ -123,6 +123,7 @@ namespace FsEditor
                 this._fileWatcher = new FileSystemWatcher();
                 BindingWatchEvents();
             }
+            _fileWatcher.EnableRaisingEvents = false;   //重新开始，新的文件名才生效
             _fileWatcher.SynchronizingObject = this;    //在界面线程上提示
             _fileWatcher.Filter = _file.FileName;
             _fileWatcher.Path = _file.OutputDir;
@@ -175,8 +176,7 @@ namespace FsEditor
         {
             MessageBox.Show(string.Format("文件‘{0}’在 fsEditor 外部被更名，\n按下[确定]将重新命名本文件。", e.OldFullPath));
             Renamed(e.FullPath);
-            _fileWatcher.EnableRaisingEvents = false;
-            Watching();     //重新开始监视新的文件名
+            Watching();     //监视新的文件名
         }
 
         /// <summary>
