@@ -46,7 +46,7 @@ namespace FsEditor
             {
                 try
                 {
-                    mainDock.LoadFromXml(Widgets.DockConfigFile, new DeserializeDockContent(GetSomething));
+                    mainDock.LoadFromXml(Widgets.DockConfigFile, new DeserializeDockContent(GetContentFromPersistString));
                 }
                 catch (Exception)
                 {
@@ -104,7 +104,7 @@ namespace FsEditor
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
-        private IDockContent GetSomething(string str)
+        private IDockContent GetContentFromPersistString(string str)
         {
             if (str == typeof(messageForm).ToString())
                 return messageForm.Instance;
@@ -879,7 +879,7 @@ namespace FsEditor
                 string content = e.Data.GetData(DataFormats.Text, false).ToString();
                 if (!string.IsNullOrEmpty(content))
                 {
-                    createByDropTextForm form = createByDropTextForm.Instane;
+                    createByDropTextForm form = createByDropTextForm.Instance;
                     form.Content = content;
                     form.ShowDialog(this);
                 }

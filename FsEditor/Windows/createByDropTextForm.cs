@@ -24,7 +24,7 @@ namespace FsEditor
         /// <summary>
         /// 得到唯一的实例
         /// </summary>
-        public static createByDropTextForm Instane
+        public static createByDropTextForm Instance
         {
             get { return _instance; }
         }

@@ -108,7 +108,7 @@ namespace FsEditor.Tests
             App.Run(() =>
             {
                 mainForm f = App.Start();
-                createByDropTextForm form = createByDropTextForm.Instane;
+                createByDropTextForm form = createByDropTextForm.Instance;
                 form.Content = "code segment\ncode ends\nend\n";
                 Field<RadioButton>(form, "rbASM").Checked = true;
 
