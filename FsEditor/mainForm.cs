@@ -6,7 +6,6 @@ using ffEditor;
 using ICSharpCode.TextEditor.Document;
 using System.IO;
 using System.Threading;
-using System.Windows.Forms;
 
 namespace FsEditor
 {
@@ -308,7 +307,7 @@ namespace FsEditor
             foreach (IDockContent content in mainDock.Documents)
             {
                 SourceFileDocument doc = (SourceFileDocument)content;
-                String name = Path.GetFullPath((doc).File.OutputDir + "\\" + (doc).File.FileName);
+                String name = Path.GetFullPath(doc.File.OutputDir + "\\" + doc.File.FileName);
                 if (name.ToLower() == filename)
                 {
                     doc.Activate();
@@ -728,7 +727,7 @@ namespace FsEditor
                 }
                 else
                 {
-                    TextWord t = (doc).sourceEditor.Document.LineSegmentCollection[doc.textControl.Caret.Line].GetWord(doc.textControl.Caret.Column);
+                    TextWord t = doc.sourceEditor.Document.LineSegmentCollection[doc.textControl.Caret.Line].GetWord(doc.textControl.Caret.Column);
                     findForm.Instance.txtfind.Text = t == null ? "" : t.Word;
                 }
             }
@@ -823,7 +822,7 @@ namespace FsEditor
             fullInfo.MessageFormDockState = messageForm.Instance.DockState;
             fullInfo.OutputFormDockState = outputForm.Instance.DockState;
             fullInfo.PropertyFormDockState = propertyForm.Instance.DockState;
-            fullInfo.IsMaxSize = (this.WindowState == FormWindowState.Maximized) ? true : false;
+            fullInfo.IsMaxSize = this.WindowState == FormWindowState.Maximized;
 
 
             this.FormBorderStyle = FormBorderStyle.None;

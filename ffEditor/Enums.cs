@@ -1,13 +1,13 @@
 namespace ffEditor
 {
-    public enum SourceFileType : int
+    public enum SourceFileType
     {
         C,
         CHead,
         ASM
     }
 
-    public enum MessageType : int
+    public enum MessageType
     {
         None,
         Error,
