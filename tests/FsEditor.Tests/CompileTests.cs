@@ -8,7 +8,7 @@ using Xunit;
 
 namespace FsEditor.Tests
 {
-    // Compiling as the program does (issue 7): CompileFactory's compilers run the DOS stand-ins of
+    // Compiling as the program does: CompileFactory's compilers run the DOS stand-ins of
     // stubs/dos, which the build copies to bin/ beside the assemblies, through cmd.exe on PATH.
     // Needs MONO_IOMAP=all and PATH=<repo>/stubs/dos:$PATH. Widgets.MainDir is put back afterwards.
     public class CompileTests : IDisposable
