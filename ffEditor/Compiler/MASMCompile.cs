@@ -16,8 +16,8 @@ namespace ffEditor.Compiler
             //=======================================================================
             // 判断环境是否完整
             //=======================================================================
-            string masmFile = Widgets.MainDir + @"\bin\ASM\MASN\MASM.EXE";
-            string linkFile = Widgets.MainDir + @"\bin\ASM\MASN\LINK.EXE";
+            string masmFile = masndir + "MASM.EXE";
+            string linkFile = masndir + "LINK.EXE";
             if (!File.Exists(masmFile) || !File.Exists(linkFile))
             {
                 _output.Append("\n编译所需文件不完整。\n");

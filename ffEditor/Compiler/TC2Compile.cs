@@ -32,9 +32,9 @@ namespace ffEditor.Compiler
             //=======================================================================
             // 判断环境是否完整
             //=======================================================================
-            string tccFile = Widgets.MainDir + @"\bin\C\TC2\TCC.EXE";
-            string linkFile = Widgets.MainDir + @"\bin\C\TC2\TLINK.EXE";
-            string cfgFile = Widgets.MainDir + @"\bin\C\TC2\TURBOC.CFG";
+            string tccFile = tc2Dir + "TCC.EXE";
+            string linkFile = tc2Dir + "TLINK.EXE";
+            string cfgFile = tc2Dir + "TURBOC.CFG";
             if (!File.Exists(tccFile) || !File.Exists(linkFile) || !File.Exists(cfgFile))
             {
                 _output.Append("\n编译所需文件不完整。\n");
@@ -52,7 +52,7 @@ namespace ffEditor.Compiler
             string objectFile = rand + ".obj";
             string outputFile = rand + ".exe";
 
-            File.Copy(file.OutputDir + @"\" + file.FileName, Widgets.MainDir + @"\bin\C\TC2\" + sourceFile, true);
+            File.Copy(file.OutputDir + @"\" + file.FileName, tc2Dir + sourceFile, true);
             //=======================================================================
 
             //=======================================================================
